@@ -27,7 +27,7 @@ namespace TopCash {
             get {
                 // Sections are also read by position, so Section1 to Section5 stay valid only
                 // while the report keeps at least five sections in this order.
-                return ReportDefinition.Sections[0] as Section;
+                return ReportDefinition.Sections[0];
             }
         }
 
@@ -35,7 +35,7 @@ namespace TopCash {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Section Section2 {
             get {
-                return ReportDefinition.Sections[1] as Section;
+                return ReportDefinition.Sections[1];
             }
         }
     
@@ -43,7 +43,7 @@ namespace TopCash {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Section Section3 {
             get {
-                return ReportDefinition.Sections[2] as Section;
+                return ReportDefinition.Sections[2];
             }
         }
 
@@ -51,7 +51,7 @@ namespace TopCash {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Section Section4 {
             get {
-                return ReportDefinition.Sections[3] as Section;
+                return ReportDefinition.Sections[3];
             }
         }
     
@@ -59,7 +59,7 @@ namespace TopCash {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Section Section5 {
             get {
-                return ReportDefinition.Sections[4] as Section;
+                return ReportDefinition.Sections[4];
             }
         }
 
@@ -69,8 +69,8 @@ namespace TopCash {
             get {
                 // Parameters are read by position, so indexes 0 to 2 must follow the parameter
                 // order stored in TableBill.rpt. If a parameter is added or reordered there, these
-                // getters return the wrong field or null.
-                return DataDefinition.ParameterFields[0] as CrystalDecisions.Shared.IParameterField;
+                // getters return the wrong field.
+                return DataDefinition.ParameterFields[0];
             }
         }
 
@@ -78,7 +78,7 @@ namespace TopCash {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public CrystalDecisions.Shared.IParameterField Parameter_total_price {
             get {
-                return DataDefinition.ParameterFields[1] as CrystalDecisions.Shared.IParameterField;
+                return DataDefinition.ParameterFields[1];
             }
         }
     
@@ -86,7 +86,7 @@ namespace TopCash {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public CrystalDecisions.Shared.IParameterField Parameter_order_name {
             get {
-                return DataDefinition.ParameterFields[2] as CrystalDecisions.Shared.IParameterField;
+                return DataDefinition.ParameterFields[2];
             }
         }
     }
