@@ -154,10 +154,9 @@ namespace TopCash {
         public virtual string GetCustomizedCacheKey(RequestContext request) {
             // A non-null key here replaces the default key, so it would have to differ for every
             // set of parameter values or different bills would share one cache entry.
-            string key = null;
             // The key is by default automatically created by the caching service based on the name of the report and parameter values
 
-            return key;
+            return null;
         }
     }
 }
